@@ -1,0 +1,8 @@
+namespace App_WhatsApp
+{
+    public class EmptyStartup
+    {
+      
+
+    }
+}
