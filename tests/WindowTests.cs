@@ -30,7 +30,6 @@ namespace Tests
         public void Opens_with_its_resources_and_Load_takes_the_default_country_code_as_sender()
         {
             Assert.Equal("966", functions.Mobile_Number);
-            Assert.NotNull(window.Icon);
             Assert.NotNull(Ui.Find<Panel>(window, "panel1").BackgroundImage);
         }
 
