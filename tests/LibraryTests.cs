@@ -42,12 +42,14 @@ namespace Tests
             Assert.Equal("+967722222222", (string)sent["recipient"]);
         }
 
-        [Fact]
-        public void Send_dialog_sends_the_file_picked_with_its_upload_button()
+        [Theory]
+        [InlineData("722222222")]
+        [InlineData("+967722222222")]
+        public void Send_dialog_sends_the_file_picked_with_its_upload_button(string recipient)
         {
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
             File.WriteAllText(path, "file body");
-            Ui.Find<TextBox>(dialog, "txtRecipient").Text = "722222222";
+            Ui.Find<TextBox>(dialog, "txtRecipient").Text = recipient;
             Ui.Answering(picker => Ui.PickFile(picker, path), () => Ui.Find<Button>(dialog, "ButUpload_File").PerformClick());
 
             Assert.Equal("تمت العملية ينجاح", Send());

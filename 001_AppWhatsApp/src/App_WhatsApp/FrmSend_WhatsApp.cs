@@ -99,7 +99,7 @@ namespace App_WhatsApp
                         content.Add(new StringContent(functions.Mobile_Number), "phones");
                         content.Add(new StringContent("0"), "account");
                         content.Add(new StringContent(doctype), "doctype");
-                        content.Add(new StringContent("+967" + txtRecipient.Text), "recipient");
+                        content.Add(new StringContent(txtRecipient.Text.Contains("+") ? txtRecipient.Text : "+967" + txtRecipient.Text), "recipient");
                         content.Add(new StringContent(txtMessage.Text), "message");
                         content.Add(new StringContent("WhatsApp"), "token");
                         content.Add(fileStream, "document_file", Path.GetExtension(txtUpload_File.Text));

@@ -46,6 +46,8 @@ namespace App_WhatsApp
                 var request = new HttpRequestMessage();
                 request.Method = HttpMethod.Get;
                 request.RequestUri = new Uri(_LINK_API + "/Getbarcode/" + _Company_Code + "/" + _User_Name + "/" + _Password + "/" + Mobile_Number + "/1");
+                using (pClient)
+                using (request)
                 using (var response = pClient.SendAsync(request).Result)
                 {
                     response.EnsureSuccessStatusCode();
@@ -53,8 +55,7 @@ namespace App_WhatsApp
                     QRCodeSize size = QRCodeSize.Medium;
                     QRErrorCorrection errorCorrection = QRErrorCorrection.H;
                     string o = responseContent.Result;
-                    var o2 = o.Replace('\"', '\'');
-                    var o3 = o2.Replace('\n', ' ');
+                    var o3 = o.Replace('\n', ' ');
                     Messages_response m = JsonConvert.DeserializeObject<Messages_response>(o3);
                     if (m.status)
                     {
@@ -90,12 +91,11 @@ namespace App_WhatsApp
                 if (imageResponse.Result.IsSuccessStatusCode)
                 {
                     var download = imageResponse.Result.Content.ReadAsStreamAsync();
-                    using (Stream stream = download.Result)
-                    {
-                        System.Drawing.Image i;
-                        i = Image.FromStream(stream);
-                        return i;
-                    }
+                    // Image.FromStream needs its stream open for the image's lifetime
+                    Stream stream = download.Result;
+                    System.Drawing.Image i;
+                    i = Image.FromStream(stream);
+                    return i;
                 }
             }
             return null;

@@ -11,10 +11,9 @@ namespace App_WhatsApp
         public Image byteArrayToImage(byte[] byteArrayIn)
         {
 
-            using (var ms = new MemoryStream(byteArrayIn))
-            {
-                return Image.FromStream(ms);
-            }
+            // Image.FromStream needs its stream open for the image's lifetime
+            var ms = new MemoryStream(byteArrayIn);
+            return Image.FromStream(ms);
         }
 
     }
