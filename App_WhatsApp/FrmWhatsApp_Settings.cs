@@ -40,8 +40,8 @@ namespace App_WhatsApp
         {
             try
             {
-                string _Mobile_Number_ = _State_Key + _Mobile_Number;
-                string Mobile_Number = _Mobile_Number_.Contains("+") ? _Mobile_Number_.Substring(1, _Mobile_Number_.Length - 1) : _Mobile_Number_;
+                string mobileNumber = _State_Key + _Mobile_Number;
+                string Mobile_Number = mobileNumber.Contains("+") ? mobileNumber.Substring(1, mobileNumber.Length - 1) : mobileNumber;
                 var pClient = new HttpClient();
                 var request = new HttpRequestMessage();
                 request.Method = HttpMethod.Get;
@@ -51,12 +51,10 @@ namespace App_WhatsApp
                 using (var response = pClient.SendAsync(request).Result)
                 {
                     response.EnsureSuccessStatusCode();
-                    var responseContent = response.Content.ReadAsStringAsync();
+                    string responseContent = response.Content.ReadAsStringAsync().Result;
                     QRCodeSize size = QRCodeSize.Medium;
                     QRErrorCorrection errorCorrection = QRErrorCorrection.H;
-                    string o = responseContent.Result;
-                    var o3 = o.Replace('\n', ' ');
-                    Messages_response m = JsonConvert.DeserializeObject<Messages_response>(o3);
+                    Messages_response m = JsonConvert.DeserializeObject<Messages_response>(responseContent.Replace('\n', ' '));
                     if (m.status)
                     {
                         string url = GenerateQRCodeUrl(m.data, size, errorCorrection);
@@ -83,26 +81,22 @@ namespace App_WhatsApp
             return string.Format(baseUrl, (int)size, errorCorrection.ToString(), Uri.EscapeDataString(content));
         }
 
-        private async Task<System.Drawing.Image> GetQRCodeImage(string url)
+        private async Task<Image> GetQRCodeImage(string url)
         {
             using (var pClient = new HttpClient())
             {
-                var imageResponse = pClient.GetAsync(url);
-                if (imageResponse.Result.IsSuccessStatusCode)
+                var imageResponse = pClient.GetAsync(url).Result;
+                if (imageResponse.IsSuccessStatusCode)
                 {
-                    var download = imageResponse.Result.Content.ReadAsStreamAsync();
                     // Image.FromStream needs its stream open for the image's lifetime
-                    Stream stream = download.Result;
-                    System.Drawing.Image i;
-                    i = Image.FromStream(stream);
-                    return i;
+                    return Image.FromStream(imageResponse.Content.ReadAsStreamAsync().Result);
                 }
             }
             return null;
 
         }
 
-        private void ButQR_ClickAsync(object sender, EventArgs e)
+        private void ButQR_Click(object sender, EventArgs e)
         {
             QR();
         }
@@ -112,7 +106,7 @@ namespace App_WhatsApp
             QR();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void butClose_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -167,7 +161,7 @@ namespace App_WhatsApp
             this.ButQR.TabIndex = 10;
             this.ButQR.Text = "QR";
             this.ButQR.UseVisualStyleBackColor = false;
-            this.ButQR.Click += new System.EventHandler(this.ButQR_ClickAsync);
+            this.ButQR.Click += new System.EventHandler(this.ButQR_Click);
             // 
             // PicQR
             // 
@@ -208,7 +202,7 @@ namespace App_WhatsApp
             this.butClose.TabIndex = 11;
             this.butClose.Text = "خروج";
             this.butClose.UseVisualStyleBackColor = false;
-            this.butClose.Click += new System.EventHandler(this.button1_Click);
+            this.butClose.Click += new System.EventHandler(this.butClose_Click);
             // 
             // FrmWhatsApp_Settings
             // 
