@@ -38,9 +38,8 @@ namespace App_WhatsApp
             try
             {
 
-                String Sender = State_Key + this.Sender;
-                String _Mobile_Number = Sender.Contains("+") ? Sender.Substring(1, Sender.Length - 1) : Sender;
-                string FilePath = this.FilePath;
+                String mobileNumber = State_Key + Sender;
+                String Mobile_Number = mobileNumber.Contains("+") ? mobileNumber.Substring(1, mobileNumber.Length - 1) : mobileNumber;
                 if (FilePath != "")
                 {
 
@@ -66,7 +65,7 @@ namespace App_WhatsApp
                             doctype = "document";
                         }
 
-                        content.Add(new StringContent(_Mobile_Number), "phones");
+                        content.Add(new StringContent(Mobile_Number), "phones");
                         content.Add(new StringContent("0"), "account");
                         content.Add(new StringContent(doctype), "doctype");
                         if (Recipient.Length > 9)
@@ -107,7 +106,7 @@ namespace App_WhatsApp
                     using (var content = new MultipartFormDataContent())
                     {
 
-                        content.Add(new StringContent(_Mobile_Number), "phones");
+                        content.Add(new StringContent(Mobile_Number), "phones");
                         content.Add(new StringContent("0"), "account");
                         content.Add(new StringContent("text"), "doctype");
                         if (Recipient.Length > 9) 
