@@ -33,7 +33,7 @@ namespace Test_Whats_Up
             this.GWhatsapp = new System.Windows.Forms.GroupBox();
             this.butSend_Message = new DevComponents.DotNetBar.ButtonX();
             this.ButUpload_File = new DevComponents.DotNetBar.ButtonX();
-            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.txtRecipient_State_Key = new System.Windows.Forms.TextBox();
             this.txtRecipient = new System.Windows.Forms.TextBox();
             this.txtUpload_File = new System.Windows.Forms.TextBox();
             this.txtMessage = new System.Windows.Forms.TextBox();
@@ -41,7 +41,7 @@ namespace Test_Whats_Up
             this.lblRecipient = new System.Windows.Forms.Label();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.butSave1 = new DevComponents.DotNetBar.ButtonX();
+            this.butQR = new DevComponents.DotNetBar.ButtonX();
             this.txtState_Key = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.txtMobile_Number = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.txtPassword = new DevComponents.DotNetBar.Controls.TextBoxX();
@@ -72,7 +72,7 @@ namespace Test_Whats_Up
             this.GWhatsapp.BackColor = System.Drawing.Color.Transparent;
             this.GWhatsapp.Controls.Add(this.butSend_Message);
             this.GWhatsapp.Controls.Add(this.ButUpload_File);
-            this.GWhatsapp.Controls.Add(this.textBox1);
+            this.GWhatsapp.Controls.Add(this.txtRecipient_State_Key);
             this.GWhatsapp.Controls.Add(this.txtRecipient);
             this.GWhatsapp.Controls.Add(this.txtUpload_File);
             this.GWhatsapp.Controls.Add(this.txtMessage);
@@ -97,7 +97,7 @@ namespace Test_Whats_Up
             this.butSend_Message.Size = new System.Drawing.Size(133, 36);
             this.butSend_Message.TabIndex = 24;
             this.butSend_Message.Text = "ارسال الرساله";
-            this.butSend_Message.Click += new System.EventHandler(this.butSend_Message_Click_1);
+            this.butSend_Message.Click += new System.EventHandler(this.butSend_Message_Click);
             // 
             // ButUpload_File
             // 
@@ -109,17 +109,17 @@ namespace Test_Whats_Up
             this.ButUpload_File.Size = new System.Drawing.Size(98, 36);
             this.ButUpload_File.TabIndex = 23;
             this.ButUpload_File.Text = "رفع ملف";
-            this.ButUpload_File.Click += new System.EventHandler(this.ButUpload_File_Click_1);
+            this.ButUpload_File.Click += new System.EventHandler(this.ButUpload_File_Click);
             // 
-            // textBox1
+            // txtRecipient_State_Key
             // 
-            this.textBox1.Location = new System.Drawing.Point(6, 26);
-            this.textBox1.MaxLength = 5;
-            this.textBox1.Name = "textBox1";
-            this.textBox1.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.textBox1.Size = new System.Drawing.Size(50, 36);
-            this.textBox1.TabIndex = 16;
-            this.textBox1.Text = "966";
+            this.txtRecipient_State_Key.Location = new System.Drawing.Point(6, 26);
+            this.txtRecipient_State_Key.MaxLength = 5;
+            this.txtRecipient_State_Key.Name = "txtRecipient_State_Key";
+            this.txtRecipient_State_Key.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.txtRecipient_State_Key.Size = new System.Drawing.Size(50, 36);
+            this.txtRecipient_State_Key.TabIndex = 16;
+            this.txtRecipient_State_Key.Text = "966";
             // 
             // txtRecipient
             // 
@@ -178,7 +178,7 @@ namespace Test_Whats_Up
             // groupBox2
             // 
             this.groupBox2.BackColor = System.Drawing.Color.Transparent;
-            this.groupBox2.Controls.Add(this.butSave1);
+            this.groupBox2.Controls.Add(this.butQR);
             this.groupBox2.Controls.Add(this.txtState_Key);
             this.groupBox2.Controls.Add(this.txtMobile_Number);
             this.groupBox2.Controls.Add(this.txtPassword);
@@ -211,17 +211,17 @@ namespace Test_Whats_Up
             this.label1.TabIndex = 22;
             this.label1.Text = "URLAPI(http://messaging-gateway.example/api/Agent_Client_)";
             // 
-            // butSave1
+            // butQR
             // 
-            this.butSave1.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.butSave1.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.butSave1.ForeColor = System.Drawing.Color.Black;
-            this.butSave1.Location = new System.Drawing.Point(80, 209);
-            this.butSave1.Name = "butSave1";
-            this.butSave1.Size = new System.Drawing.Size(98, 36);
-            this.butSave1.TabIndex = 21;
-            this.butSave1.Text = "توليد QR";
-            this.butSave1.Click += new System.EventHandler(this.butSave1_Click_1);
+            this.butQR.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.butQR.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.butQR.ForeColor = System.Drawing.Color.Black;
+            this.butQR.Location = new System.Drawing.Point(80, 209);
+            this.butQR.Name = "butQR";
+            this.butQR.Size = new System.Drawing.Size(98, 36);
+            this.butQR.TabIndex = 21;
+            this.butQR.Text = "توليد QR";
+            this.butQR.Click += new System.EventHandler(this.butQR_Click);
             // 
             // txtState_Key
             // 
@@ -359,7 +359,7 @@ namespace Test_Whats_Up
         private System.Windows.Forms.GroupBox GWhatsapp;
         private DevComponents.DotNetBar.ButtonX butSend_Message;
         private DevComponents.DotNetBar.ButtonX ButUpload_File;
-        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.TextBox txtRecipient_State_Key;
         private System.Windows.Forms.TextBox txtRecipient;
         private System.Windows.Forms.TextBox txtUpload_File;
         private System.Windows.Forms.TextBox txtMessage;
@@ -367,7 +367,7 @@ namespace Test_Whats_Up
         private System.Windows.Forms.Label lblRecipient;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.Label label1;
-        private DevComponents.DotNetBar.ButtonX butSave1;
+        private DevComponents.DotNetBar.ButtonX butQR;
         private DevComponents.DotNetBar.Controls.TextBoxX txtState_Key;
         private DevComponents.DotNetBar.Controls.TextBoxX txtMobile_Number;
         private DevComponents.DotNetBar.Controls.TextBoxX txtPassword;

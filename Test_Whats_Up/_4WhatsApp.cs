@@ -24,14 +24,14 @@ namespace Test_Whats_Up
             txtUser_Name.Select();
         }
 
-        private void butSave1_Click_1(object sender, EventArgs e)
+        private void butQR_Click(object sender, EventArgs e)
         {
             // The sender number and country code are passed as separate, unjoined values.
             FrmWhatsApp_Settings frmWhatsApp_Settings = new FrmWhatsApp_Settings("http://messaging-gateway.example/api/Agent_Client_", txtCompany_Code.Text, txtUser_Name.Text, txtPassword.Text, txtMobile_Number.Text, txtState_Key.Text);
             frmWhatsApp_Settings.ShowDialog();
         }
 
-        private void ButUpload_File_Click_1(object sender, EventArgs e)
+        private void ButUpload_File_Click(object sender, EventArgs e)
         {
             string result = string.Empty;
             string _Path = string.Empty;
@@ -58,12 +58,12 @@ namespace Test_Whats_Up
             txtUpload_File.Text = _Path;
         }
 
-        private void butSend_Message_Click_1(object sender, EventArgs e)
+        private void butSend_Message_Click(object sender, EventArgs e)
         {
             // The recipient is the country code box followed by the number, for example "966" +
             // "501234567". These boxes allow at most 5 and 9 characters. Unlike the sender's box,
             // the default code here has no '+'.
-            Send_Whatsapp SendWhatsapp = new Send_Whatsapp("http://messaging-gateway.example/api/Agent_Client_/addGroup", txtMobile_Number.Text, this.textBox1.Text + this.txtRecipient.Text, this.txtMessage.Text, txtUser_Name.Text, txtPassword.Text, "", txtUpload_File.Text);
+            Send_Whatsapp SendWhatsapp = new Send_Whatsapp("http://messaging-gateway.example/api/Agent_Client_/addGroup", txtMobile_Number.Text, this.txtRecipient_State_Key.Text + this.txtRecipient.Text, this.txtMessage.Text, txtUser_Name.Text, txtPassword.Text, "", txtUpload_File.Text);
             bool result = SendWhatsapp._Send();
             if (result == true)
             {

@@ -44,7 +44,7 @@ namespace Tests
                 Ui.Find<Button>(dialog, "ButQR").PerformClick();
                 second = picture.Image;
                 Ui.Find<Button>(dialog, "butClose").PerformClick();
-            }, () => Ui.Find<Button>(window, "butSave1").PerformClick());
+            }, () => Ui.Find<Button>(window, "butQR").PerformClick());
 
             Assert.InRange(first.Width, 200, 280);
             Assert.NotSame(first, second);
@@ -63,7 +63,7 @@ namespace Tests
                 else
                     shown = Ui.MessageText(dialog);
                 dialog.Close();
-            }, () => Ui.Find<Button>(window, "butSave1").PerformClick());
+            }, () => Ui.Find<Button>(window, "butQR").PerformClick());
 
             Assert.Equal("missing user", shown);
             Assert.Null(picture);
